@@ -1,0 +1,29 @@
+namespace Microsoft.VisualStudio.VCProjectEngine
+{
+    using System.Reflection;
+    using System.Runtime.InteropServices;
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Tool interface matched by GUID. Casting an item from Tools or Tool to this type shows which
+    /// kind of tool it is.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Reflection.DefaultMember("toolName")]
+    [System.Runtime.InteropServices.Guid("74D00DA0-092B-4B51-A4D5-134233AEBDF4")]
+    [System.Runtime.InteropServices.TypeIdentifier]
+    public interface VCPostBuildEventTool
+    {
+        /// <summary>
+        /// Tool name at DispId 0, which is also the default member.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(0)]
+        string toolName
+        {
+            [System.Runtime.InteropServices.DispId(0)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+    }
+}
