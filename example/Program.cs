@@ -30,6 +30,7 @@ namespace Example
                 new File(@"C:\Demo\legacy.cpp", new FileConfiguration(debug, compiler) { ExcludedFromBuild = true }),
             };
             object customBuildTool = new CustomBuildTool();
+            EnvDTE.SolutionContexts contexts = new Contexts(new Context("Demo", "Debug", "x64"), new Context("DemoTests", "Debug", "x64"));
 
             // The caller's part.
             VCConfiguration configuration = project.ActiveConfiguration;
@@ -50,6 +51,19 @@ namespace Example
             var mainSettings = (VCFileConfiguration)((IVCCollection)files[0].FileConfigurations).Item(1);
             mainSettings.Tool = customBuildTool;
             Console.WriteLine($"main.cpp now built by: {Kind(mainSettings.Tool)}");
+            PrintContexts(contexts);
+            contexts.Item("Demo").ConfigurationName = "Release";
+            Console.WriteLine($"Demo's configuration set to {contexts.Item("Demo").ConfigurationName}");
+            PrintContexts(contexts);
+        }
+
+        private static void PrintContexts(EnvDTE.SolutionContexts contexts)
+        {
+            var number = 0;
+            foreach (EnvDTE.SolutionContext context in contexts)
+            {
+                Console.WriteLine($"solution context {++number}: {context.ConfigurationName}|{context.PlatformName}");
+            }
         }
 
         private static string Kind(object tool)

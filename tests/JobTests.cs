@@ -81,5 +81,19 @@ namespace Tests
             Assert.True(settings.ExcludedFromBuild);
             Assert.Equal(@"C:\src\main.cpp main.cpp C:\out\Release\main.obj", settings.Evaluate("$(InputPath) $(InputFileName) $(OutDir)$(InputName).obj"));
         }
+
+        [Fact]
+        public void SetsASolutionContextsConfiguration()
+        {
+            EnvDTE.SolutionContexts contexts = new Contexts(new Context("app", "Debug", "x64"), new Context("lib", "Debug", "Win32"));
+            var byName = contexts.Item("lib");
+            var byNumber = contexts.Item(2);
+
+            byName.ConfigurationName = "Release";
+
+            Assert.Equal("Release", byNumber.ConfigurationName);
+            Assert.Equal("Win32", byNumber.PlatformName);
+            Assert.Equal(new[] { "Debug", "Release" }, contexts.Cast<EnvDTE.SolutionContext>().Select(context => context.ConfigurationName));
+        }
     }
 }
