@@ -29,11 +29,14 @@ namespace VCInterop.Stubs
             {
                 return items[number - 1].Item;
             }
-            foreach (var item in items)
+            if (index is string name)
             {
-                if (index is string name && item.Name == name)
+                foreach (var item in items)
                 {
-                    return item.Item;
+                    if (item.Name == name)
+                    {
+                        return item.Item;
+                    }
                 }
             }
             throw new ArgumentException($"No item matches {index}.", nameof(index));
@@ -173,20 +176,23 @@ namespace VCInterop.Stubs
         /// Expands $(InputPath), $(InputName) and $(InputFileName) from the file's path and hands
         /// every other macro to the configuration.
         /// </summary>
-        public string Evaluate(string bstrIn) => Configuration.Macro.Replace(bstrIn, match =>
+        public string Evaluate(string bstrIn)
         {
             var fileName = Path.Substring(Path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
-            switch (match.Groups[1].Value)
+            return Configuration.Macro.Replace(bstrIn, match =>
             {
-                case "InputPath":
-                    return Path;
-                case "InputName":
-                    return System.IO.Path.GetFileNameWithoutExtension(fileName);
-                case "InputFileName":
-                    return fileName;
-                default:
-                    return Configuration.Evaluate(match.Value);
-            }
-        });
+                switch (match.Groups[1].Value)
+                {
+                    case "InputPath":
+                        return Path;
+                    case "InputName":
+                        return System.IO.Path.GetFileNameWithoutExtension(fileName);
+                    case "InputFileName":
+                        return fileName;
+                    default:
+                        return Configuration.Evaluate(match.Value);
+                }
+            });
+        }
     }
 }

@@ -1,6 +1,5 @@
 namespace Tests
 {
-    using System;
     using System.Linq;
     using System.Reflection;
     using System.Runtime.InteropServices;
